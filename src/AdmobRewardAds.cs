@@ -25,6 +25,7 @@ public class AdmobRewardAds : MonoBehaviour
         else if (Inst != this)
         {
             Destroy(this.gameObject);
+            return;
         }
 
         string appId = androidAppId;
@@ -48,6 +49,18 @@ public class AdmobRewardAds : MonoBehaviour
         this.rewardBasedVideo.OnAdLeavingApplication += this.HandleRewardBasedVideoLeftApplication;
 
         this.RequestRewardBasedVideo();
+    }
+
+    // The video ad is shared: a destroyed object's handlers must not stay on it.
+    private void OnDestroy()
+    {
+        RewardBasedVideoAd.Instance.OnAdLoaded -= this.HandleRewardBasedVideoLoaded;
+        RewardBasedVideoAd.Instance.OnAdFailedToLoad -= this.HandleRewardBasedVideoFailedToLoad;
+        RewardBasedVideoAd.Instance.OnAdOpening -= this.HandleRewardBasedVideoOpened;
+        RewardBasedVideoAd.Instance.OnAdStarted -= this.HandleRewardBasedVideoStarted;
+        RewardBasedVideoAd.Instance.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+        RewardBasedVideoAd.Instance.OnAdClosed -= this.HandleRewardBasedVideoClosed;
+        RewardBasedVideoAd.Instance.OnAdLeavingApplication -= this.HandleRewardBasedVideoLeftApplication;
     }
 
     private void RequestRewardBasedVideo()

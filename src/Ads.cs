@@ -90,6 +90,10 @@ public class Ads : MonoBehaviour
 
     public void RequestInterstitial()
     {
+        if (interstial != null)
+        {
+            interstial.Destroy();
+        }
         interstial = new InterstitialAd(admobAdsId);
 
         AdRequest request = new AdRequest.Builder().Build();
@@ -107,6 +111,10 @@ public class Ads : MonoBehaviour
 
     public void RequestExtraInterstitial()
     {
+        if (extraInterstitial != null)
+        {
+            extraInterstitial.Destroy();
+        }
         extraInterstitial = new InterstitialAd(admobExtraAdsId);
 
         AdRequest request = new AdRequest.Builder().Build();

@@ -98,6 +98,11 @@ namespace GoogleMobileAds.Api
             loaded = false;
             Console.WriteLine("Interstitial shown: " + adUnitId);
         }
+
+        public void Destroy()
+        {
+            loaded = false;
+        }
     }
 
     public class AdSize

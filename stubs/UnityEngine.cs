@@ -5,15 +5,25 @@ using System.Reflection;
 
 namespace UnityEngine
 {
+#pragma warning disable CS0660, CS0661
     public class Object
     {
         public string name;
 
         private bool destroyed;
 
+        // Destroying a GameObject destroys its components, each told with OnDestroy.
         public static void Destroy(Object obj)
         {
             obj.destroyed = true;
+            if (obj is GameObject gameObject)
+            {
+                foreach (Component component in gameObject.components)
+                {
+                    Destroy(component);
+                    GameObject.Call(component, "OnDestroy");
+                }
+            }
         }
 
         // There are no scene loads, so there is nothing to survive.
@@ -25,6 +35,17 @@ namespace UnityEngine
         public static implicit operator bool(Object exists)
         {
             return exists is not null && !exists.destroyed;
+        }
+
+        // As in the engine, a destroyed object equals null.
+        public static bool operator ==(Object x, Object y)
+        {
+            return x is null || y is null ? !x && !y : ReferenceEquals(x, y);
+        }
+
+        public static bool operator !=(Object x, Object y)
+        {
+            return !(x == y);
         }
     }
 
@@ -64,7 +85,7 @@ namespace UnityEngine
             return component;
         }
 
-        private static void Call(Component component, string message)
+        internal static void Call(Component component, string message)
         {
             BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             component.GetType().GetMethod(message, flags, Type.EmptyTypes)?.Invoke(component, null);

@@ -30,6 +30,10 @@ public class GameTests
     [Fact]
     public void RewardSourceAlternatesWithTheCountAndEachRewardGives60Seconds()
     {
+        // A scene reload replaces the AdmobRewardAds; a duplicate then destroys itself. Each reward counts once.
+        UnityEngine.Object.Destroy(AdmobRewardAds.Inst.gameObject);
+        new GameObject("AdmobRewardAds").AddComponent<AdmobRewardAds>();
+        Assert.False(new GameObject("AdmobRewardAds").AddComponent<AdmobRewardAds>().gameObject);
         Common.SetInt(Common.KEY_REWARD_COUNT, 0);
         for (int count = 0; count < 4; count++)
         {
