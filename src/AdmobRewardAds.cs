@@ -28,9 +28,8 @@ public class AdmobRewardAds : MonoBehaviour
             return;
         }
 
-        string appId = androidAppId;
         // Initialize the Google Mobile Ads SDK.
-        MobileAds.Initialize(appId);
+        MobileAds.Initialize(androidAppId);
 
         this.rewardBasedVideo = RewardBasedVideoAd.Instance;
         // Called when an ad request has successfully loaded.
